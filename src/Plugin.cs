@@ -30,7 +30,7 @@ namespace KeepRunning
             // PauseWhenUnfocused is turned on.
             originalRunInBackground = Application.runInBackground;
 
-            new Harmony(Guid).PatchAll(typeof(Patches));
+            new Harmony(Guid).CreateClassProcessor(typeof(Patches)).Patch();
             Logger.LogInfo("Keep Running " + ModVersion + " loaded. Pause when unfocused: "
                            + PauseWhenUnfocused.Value + ", mute when unfocused: " + MuteWhenUnfocused.Value);
         }
